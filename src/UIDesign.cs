@@ -56,8 +56,7 @@ namespace GUIFramework
             set
             {
                 base.Icon = value;
-                // A null icon throws here, after base.Icon has already been set.
-                pictureBox1.Image = value.ToBitmap();
+                pictureBox1.Image = value?.ToBitmap();
             }
         }
 
@@ -103,15 +102,12 @@ namespace GUIFramework
         }
 
         /// <summary>
-        /// Buttons are hidden only when both boxes are off. Nothing here makes them visible again.
+        /// Buttons are hidden while both boxes are off, and visible otherwise.
         /// </summary>
         private void CheckControlVisivility()
         {
-            if (!IsMinimize && !IsMaximize)
-            {
-                button_minimize.Visible = false;
-                button_maximize.Visible = false;
-            }
+            button_minimize.Visible = IsMinimize || IsMaximize;
+            button_maximize.Visible = IsMinimize || IsMaximize;
         }
 
         public new string Text
@@ -179,10 +175,10 @@ namespace GUIFramework
             {
                 return _borderBackColor;
             }
-            // The new colour shows only on the next paint, since no repaint is requested.
             set
             {
                 _borderBackColor = value;
+                Invalidate();
             }
         }
 
