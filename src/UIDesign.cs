@@ -165,6 +165,7 @@ namespace GUIFramework
             {
                 _BorderPadding = value;
                 Padding = _BorderPadding;
+                Invalidate();
             }
 
         }
