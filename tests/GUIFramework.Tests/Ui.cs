@@ -79,6 +79,16 @@ namespace GUIFramework.Tests
             return bitmap;
         }
 
+        /// <summary>What the screen shows of the form, once the window manager has settled.</summary>
+        public static Bitmap Shot(Form form)
+        {
+            Settle();
+            Bitmap bitmap = new Bitmap(form.Width, form.Height);
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                graphics.CopyFromScreen(form.Location, Point.Empty, form.Size);
+            return bitmap;
+        }
+
         public static void Near(Color expected, Color actual)
         {
             Assert.True(Math.Abs(expected.R - actual.R) <= 16 && Math.Abs(expected.G - actual.G) <= 16
