@@ -18,7 +18,7 @@ namespace GUIFramework.Tests
             FormBorderStyle style = FormBorderStyle.Sizable;
             string title = null;
             bool buttonsShown = false;
-            Color corner = Color.Empty;
+            Color edge = Color.Empty;
             int ticks = 0;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -36,7 +36,7 @@ namespace GUIFramework.Tests
                 title = Ui.Find<Label>(opened, "label_header").Text;
                 buttonsShown = new[] { "pictureBox1", "button_minimize", "button_maximize", "button_close" }
                     .All(name => Ui.Find<Control>(opened, name).Visible);
-                corner = Ui.Draw(opened).GetPixel(0, opened.Height / 2);
+                edge = Ui.Draw(opened).GetPixel(0, opened.Height / 2);
                 Ui.CloseWithYes(opened);
             };
             timer.Start();
@@ -47,7 +47,7 @@ namespace GUIFramework.Tests
             Assert.Equal(FormBorderStyle.None, style);
             Assert.Equal("TestForm", title);
             Assert.True(buttonsShown);
-            Assert.Equal(Color.DimGray.ToArgb(), corner.ToArgb());
+            Assert.Equal(Color.DimGray.ToArgb(), edge.ToArgb());
             Assert.True(opened.IsDisposed);
         }
 
@@ -60,8 +60,8 @@ namespace GUIFramework.Tests
             Ui.AnswerExitPrompt("No");
             close.PerformClick();
             Ui.Settle();
-            Assert.True(form.Visible);
             Assert.False(form.IsDisposed);
+            Assert.True(form.Visible);
 
             Ui.AnswerExitPrompt("Yes");
             close.PerformClick();
@@ -70,143 +70,105 @@ namespace GUIFramework.Tests
         }
 
         [Fact]
-        public void MaximizeButton_MaximizesNormalAndRestoresOtherStates_UnlessMaximizeBoxIsOff()
+        public void MaximizeButton_MaximizesNormalAndRestoresOtherStates_UnlessMaximizeBoxIsOff() => Ui.WithForm(form =>
         {
-            TestForm form = Ui.Open();
             Button maximize = Ui.Find<Button>(form, "button_maximize");
             Size normal = form.Size;
+            form.MaximizeBox = false;
+            Assert.Equal(Cursors.No, maximize.Cursor);
+            maximize.PerformClick();
+            Ui.Settle();
+            Assert.Equal(normal, form.Size);
+
+            form.MaximizeBox = true;
+            maximize.PerformClick();
             Size screen = Screen.PrimaryScreen.WorkingArea.Size;
-            try
-            {
-                form.MaximizeBox = false;
-                Assert.Equal(Cursors.No, maximize.Cursor);
-                maximize.PerformClick();
-                Ui.Settle();
-                Assert.Equal(normal, form.Size);
+            Ui.Pump(() => form.Size == screen);
+            Assert.Equal(screen, form.Size);
 
-                form.MaximizeBox = true;
-                maximize.PerformClick();
-                Ui.Pump(() => form.Size == screen);
-                Assert.Equal(screen, form.Size);
-
-                Ui.Find<Button>(form, "button_minimize").PerformClick();
-                Ui.Pump(() => form.WindowState == FormWindowState.Minimized);
-                maximize.PerformClick();
-                Ui.Pump(() => form.WindowState == FormWindowState.Normal);
-                Assert.Equal(FormWindowState.Normal, form.WindowState);
-            }
-            finally
-            {
-                Ui.CloseWithYes(form);
-            }
-        }
+            Ui.Find<Button>(form, "button_minimize").PerformClick();
+            Ui.Pump(() => form.WindowState == FormWindowState.Minimized);
+            maximize.PerformClick();
+            Ui.Pump(() => form.WindowState == FormWindowState.Normal);
+            Assert.Equal(FormWindowState.Normal, form.WindowState);
+        });
 
         [Fact]
-        public void MinimizeButton_Minimizes_UnlessMinimizeBoxIsOff_AndBothBoxesOffHideBothButtons()
+        public void MinimizeButton_Minimizes_UnlessMinimizeBoxIsOff_AndBothBoxesOffHideBothButtons() => Ui.WithForm(form =>
         {
-            TestForm form = Ui.Open();
             Button minimize = Ui.Find<Button>(form, "button_minimize");
-            try
-            {
-                form.MinimizeBox = false;
-                Assert.Equal(Cursors.No, minimize.Cursor);
-                minimize.PerformClick();
-                Ui.Settle();
-                Assert.Equal(FormWindowState.Normal, form.WindowState);
+            minimize.PerformClick();
+            Ui.Pump(() => form.WindowState == FormWindowState.Minimized);
+            Assert.Equal(FormWindowState.Minimized, form.WindowState);
 
-                form.MaximizeBox = false;
-                Assert.False(minimize.Visible);
-                Assert.False(Ui.Find<Button>(form, "button_maximize").Visible);
+            form.WindowState = FormWindowState.Normal;
+            Ui.Pump(() => form.WindowState == FormWindowState.Normal);
+            form.MinimizeBox = false;
+            Assert.Equal(Cursors.No, minimize.Cursor);
+            minimize.PerformClick();
+            Ui.Settle();
+            Assert.Equal(FormWindowState.Normal, form.WindowState);
 
-                TestForm other = Ui.Open();
-                try
-                {
-                    Ui.Find<Button>(other, "button_minimize").PerformClick();
-                    Ui.Pump(() => other.WindowState == FormWindowState.Minimized);
-                    Assert.Equal(FormWindowState.Minimized, other.WindowState);
-                }
-                finally
-                {
-                    Ui.CloseWithYes(other);
-                }
-            }
-            finally
-            {
-                Ui.CloseWithYes(form);
-            }
-        }
+            form.MaximizeBox = false;
+            Assert.False(minimize.Visible);
+            Assert.False(Ui.Find<Button>(form, "button_maximize").Visible);
+        });
 
         [Fact]
-        public void HeaderLeftPress_HandsTheWindowToTheHostMoveLoop_AndEveryPointIsCaption()
+        public void HeaderLeftPress_HandsTheWindowToTheHostMoveLoop_AndEveryPointIsCaption() => Ui.WithForm(form =>
         {
-            TestForm form = Ui.Open();
-            try
-            {
-                Panel header = Ui.Find<Panel>(form, "border_header");
-                string left = Ui.CaptureStderr(() =>
-                    Ui.Raise(header, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 300, 15, 0)));
-                Assert.Equal("user32 stand-in: ReleaseCapture()\n"
-                    + $"user32 stand-in: SendMessage(0x{form.Handle.ToInt64():x}, 0xA1, 2, 0)\n", left);
+            Panel header = Ui.Find<Panel>(form, "border_header");
+            Assert.Equal("user32 stand-in: ReleaseCapture()\n"
+                + $"user32 stand-in: SendMessage(0x{form.Handle.ToInt64():x}, 0xA1, 2, 0)\n",
+                Ui.CaptureStderr(() => Ui.Raise(header, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 300, 15, 0))));
+            Assert.Equal("",
+                Ui.CaptureStderr(() => Ui.Raise(header, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 300, 15, 0))));
 
-                string right = Ui.CaptureStderr(() =>
-                    Ui.Raise(header, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 300, 15, 0)));
-                Assert.Equal("", right);
-
-                object[] hitTest = { Message.Create(form.Handle, 0x0084, IntPtr.Zero, IntPtr.Zero) };
-                typeof(Form).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, hitTest);
-                Assert.Equal((IntPtr)0x02, ((Message)hitTest[0]).Result);
-            }
-            finally
-            {
-                Ui.CloseWithYes(form);
-            }
-        }
+            object[] hitTest = { Message.Create(form.Handle, 0x0084, IntPtr.Zero, IntPtr.Zero) };
+            typeof(Form).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, hitTest);
+            Assert.Equal((IntPtr)0x02, ((Message)hitTest[0]).Result);
+        });
 
         [Fact]
-        public void HeaderButtons_PaintTheirGradientPerMouseState_AndTheirTextOrSquare()
+        public void HeaderButtons_PaintTheirGradientPerMouseState_AndTheirTextOrSquare() => Ui.WithForm(form =>
         {
-            TestForm form = Ui.Open();
-            try
-            {
-                ButtonZ close = Ui.Find<ButtonZ>(form, "button_close");
-                close.StartColor = Color.Red;
-                close.EndColor = Color.Blue;
-                close.MouseHoverColor1 = close.MouseHoverColor2 = Color.Lime;
-                close.MouseClickColor1 = close.MouseClickColor2 = Color.Yellow;
-                Func<Color> top = () => Ui.Draw(close).GetPixel(1, 0);
-                Ui.Near(Color.Red, top());
-                Ui.Near(Color.Blue, Ui.Draw(close).GetPixel(1, close.Height - 1));
-                Ui.Raise(close, "OnMouseEnter", EventArgs.Empty);
-                Ui.Near(Color.Lime, top());
-                Ui.Raise(close, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                Ui.Near(Color.Yellow, top());
-                Ui.Raise(close, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                Ui.Near(Color.Lime, top());
-                Ui.Raise(close, "OnMouseLeave", EventArgs.Empty);
-                Ui.Near(Color.Red, top());
+            ButtonZ close = Ui.Find<ButtonZ>(form, "button_close");
+            close.StartColor = Color.Red;
+            close.EndColor = Color.Blue;
+            close.MouseHoverColor1 = close.MouseHoverColor2 = Color.Lime;
+            close.MouseClickColor1 = close.MouseClickColor2 = Color.Yellow;
+            Ui.Near(Color.Red, Ui.Draw(close).GetPixel(1, 0));
+            Ui.Near(Color.Blue, Ui.Draw(close).GetPixel(1, close.Height - 1));
+            Ui.Raise(close, "OnMouseEnter", EventArgs.Empty);
+            Ui.Near(Color.Lime, Ui.Draw(close).GetPixel(1, 0));
+            Ui.Raise(close, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Ui.Near(Color.Yellow, Ui.Draw(close).GetPixel(1, 0));
+            Ui.Raise(close, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Ui.Near(Color.Lime, Ui.Draw(close).GetPixel(1, 0));
+            Ui.Raise(close, "OnMouseLeave", EventArgs.Empty);
+            Ui.Near(Color.Red, Ui.Draw(close).GetPixel(1, 0));
 
-                Func<Bitmap, Point[]> white = bitmap =>
-                    (from x in Enumerable.Range(0, bitmap.Width)
-                     from y in Enumerable.Range(0, bitmap.Height)
-                     where bitmap.GetPixel(x, y).ToArgb() == Color.White.ToArgb()
-                     select new Point(x, y)).ToArray();
-                Point[] text = white(Ui.Draw(close));
-                Assert.NotEmpty(text);
-                Assert.All(text, p => Assert.True(p.X >= close.TextLocation_X && p.Y >= close.TextLocation_Y));
-                close.TextLocation_X = close.Width;
-                Assert.Empty(white(Ui.Draw(close)));
-
-                MaximizeButton maximize = Ui.Find<MaximizeButton>(form, "button_maximize");
-                Bitmap square = Ui.Draw(maximize);
-                Assert.Equal(Color.White.ToArgb(), square.GetPixel(maximize.Location_X, maximize.Location_Y).ToArgb());
-                Assert.Equal(Color.White.ToArgb(), square.GetPixel(maximize.Width - maximize.Location_X, maximize.Height - maximize.Location_Y).ToArgb());
-                Assert.NotEqual(Color.White.ToArgb(), square.GetPixel(maximize.Width / 2, maximize.Height / 2).ToArgb());
-                Assert.NotEqual(Color.White.ToArgb(), square.GetPixel(maximize.Location_X - 1, maximize.Location_Y).ToArgb());
-            }
-            finally
+            // DisplayText is drawn in white from (TextLocation_X, TextLocation_Y); Button's own Text is not.
+            Func<Point[]> white = () =>
             {
-                Ui.CloseWithYes(form);
-            }
-        }
+                Bitmap bitmap = Ui.Draw(close);
+                return (from x in Enumerable.Range(0, bitmap.Width)
+                        from y in Enumerable.Range(0, bitmap.Height)
+                        where bitmap.GetPixel(x, y).ToArgb() == Color.White.ToArgb()
+                        select new Point(x, y)).ToArray();
+            };
+            Assert.NotEmpty(white());
+            Assert.All(white(), p => Assert.True(p.X >= close.TextLocation_X && p.Y >= close.TextLocation_Y));
+            close.TextLocation_X = close.Width;
+            Assert.Empty(white());
+
+            MaximizeButton maximize = Ui.Find<MaximizeButton>(form, "button_maximize");
+            Bitmap square = Ui.Draw(maximize);
+            Func<int, int, bool> isWhite = (x, y) => square.GetPixel(x, y).ToArgb() == Color.White.ToArgb();
+            Assert.True(isWhite(maximize.Location_X, maximize.Location_Y));
+            Assert.True(isWhite(maximize.Width - maximize.Location_X, maximize.Height - maximize.Location_Y));
+            Assert.False(isWhite(maximize.Location_X - 1, maximize.Location_Y));
+            Assert.False(isWhite(maximize.Width / 2, maximize.Height / 2));
+        });
     }
 }

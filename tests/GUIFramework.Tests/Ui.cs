@@ -28,6 +28,20 @@ namespace GUIFramework.Tests
             return form;
         }
 
+        /// <summary>Runs test on a shown TestForm, then closes it, answering Yes.</summary>
+        public static void WithForm(Action<TestForm> test)
+        {
+            TestForm form = Open();
+            try
+            {
+                test(form);
+            }
+            finally
+            {
+                CloseWithYes(form);
+            }
+        }
+
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
