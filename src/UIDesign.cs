@@ -15,9 +15,9 @@ namespace GUIFramework
         public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HT_CAPTION = 0x2;
 
-        [DllImportAttribute("user32.dll")]
+        [DllImport("user32.dll")]
         public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
-        [DllImportAttribute("user32.dll")]
+        [DllImport("user32.dll")]
         public static extern bool ReleaseCapture();
 
         public UIDesign()
@@ -33,7 +33,7 @@ namespace GUIFramework
                 // The WM_NCHITTEST message occurs when the mouse is moved.
                 case 0x0084:
                     // Report every point of the form as the caption (HTCAPTION).
-                    m.Result = (IntPtr)0x02;
+                    m.Result = (IntPtr)HT_CAPTION;
                     // Returning here skips base.WndProc, which would otherwise overwrite the
                     // result. No point reports a border edge, so the window offers no resize
                     // edges.
@@ -65,7 +65,7 @@ namespace GUIFramework
         /// the button stays visible with a No cursor, and clicks are ignored in
         /// button_minimize_Click.
         /// </summary>
-        public bool MinimizeBox
+        public new bool MinimizeBox
         {
             get
             {
@@ -84,7 +84,7 @@ namespace GUIFramework
 
         bool IsMaximize = true;
 
-        public bool MaximizeBox
+        public new bool MaximizeBox
         {
             get
             {
@@ -155,7 +155,7 @@ namespace GUIFramework
         /// Padding keeps the docked header inside the border that Form1_Paint draws into the same
         /// widths.
         /// </summary>
-        public new Padding FormBorder
+        public Padding FormBorder
         {
             get
             {
@@ -275,7 +275,7 @@ namespace GUIFramework
             if (IsMaximize)
             {
                 // Any state other than Normal returns to Normal.
-                if ((WindowState == FormWindowState.Normal))
+                if (WindowState == FormWindowState.Normal)
                     WindowState = FormWindowState.Maximized;
                 else
                     WindowState = FormWindowState.Normal;
