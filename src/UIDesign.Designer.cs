@@ -63,7 +63,7 @@ namespace GUIFramework
             this.border_header.Name = "border_header";
             this.border_header.Size = new System.Drawing.Size(638, 31);
             this.border_header.TabIndex = 0;
-            this.border_header.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseDown);
+            this.border_header.MouseDown += new System.Windows.Forms.MouseEventHandler(this.border_header_MouseDown);
             // 
             // label_header
             // 
@@ -186,8 +186,8 @@ namespace GUIFramework
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Form1";
             this.Load += new System.EventHandler(this.UIDesign_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.Form1_Paint);
-            this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.UIDesign_Paint);
+            this.Resize += new System.EventHandler(this.UIDesign_Resize);
             this.border_header.ResumeLayout(false);
             this.border_header.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();

@@ -9,7 +9,7 @@ namespace GUIFramework
     public partial class UIDesign : Form
     {
         /// <summary>
-        /// These are the message and hit-test codes sent in panel1_MouseDown to start a window
+        /// These are the message and hit-test codes sent in border_header_MouseDown to start a window
         /// move.
         /// </summary>
         public const int WM_NCLBUTTONDOWN = 0xA1;
@@ -78,7 +78,7 @@ namespace GUIFramework
                     button_minimize.Cursor = Cursors.Default;
                 else
                     button_minimize.Cursor = Cursors.No;
-                CheckControlVisivility();
+                CheckControlVisibility();
             }
         }
 
@@ -97,14 +97,14 @@ namespace GUIFramework
                     button_maximize.Cursor = Cursors.Default;
                 else
                     button_maximize.Cursor = Cursors.No;
-                CheckControlVisivility();
+                CheckControlVisibility();
             }
         }
 
         /// <summary>
         /// Buttons are hidden while both boxes are off, and visible otherwise.
         /// </summary>
-        private void CheckControlVisivility()
+        private void CheckControlVisibility()
         {
             button_minimize.Visible = IsMinimize || IsMaximize;
             button_maximize.Visible = IsMinimize || IsMaximize;
@@ -152,7 +152,7 @@ namespace GUIFramework
         }
 
         /// <summary>
-        /// Padding keeps the docked header inside the border that Form1_Paint draws into the same
+        /// Padding keeps the docked header inside the border that UIDesign_Paint draws into the same
         /// widths.
         /// </summary>
         public Padding FormBorder
@@ -183,12 +183,12 @@ namespace GUIFramework
             }
         }
 
-        private void Form1_Paint(object sender, PaintEventArgs e)
+        private void UIDesign_Paint(object sender, PaintEventArgs e)
         {
             ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, _borderBackColor, _BorderPadding.Left, ButtonBorderStyle.Solid, _borderBackColor, _BorderPadding.Top, ButtonBorderStyle.Solid, _borderBackColor, _BorderPadding.Right, ButtonBorderStyle.Solid, _borderBackColor, _BorderPadding.Bottom, ButtonBorderStyle.Solid);
         }
 
-        private void Form1_Resize(object sender, EventArgs e)
+        private void UIDesign_Resize(object sender, EventArgs e)
         {
             // The border is drawn at the client edges, so it must be repainted at the new size, or
             // stale lines remain.
@@ -196,7 +196,7 @@ namespace GUIFramework
             this.Invalidate();
         }
 
-        private void panel1_MouseDown(object sender, MouseEventArgs e)
+        private void border_header_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Left)
             {

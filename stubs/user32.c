@@ -1,6 +1,6 @@
 /*
  * Stand-in for Windows' user32.dll, the host's window manager, which Linux lacks.
- * UIDesign.panel1_MouseDown calls ReleaseCapture and SendMessage to hand the window to the host's
+ * UIDesign.border_header_MouseDown calls ReleaseCapture and SendMessage to hand the window to the host's
  * move loop. This stand-in only reports each call on stderr and moves nothing: the move is the host's.
  * The build makes it into libuser32.so beside GUIFramework.exe, where Mono finds it for "user32.dll".
  */
